@@ -133,6 +133,7 @@ public class CarController_RS : MonoBehaviour {
 	
 	void FixedUpdate() 
 	{
+		car.Move(SteerValue, CarPickUp);
 	}
 	
 	void Update() 

@@ -374,10 +374,8 @@ void ButtonDownEvent(Vector2 position)
 	{Is_Btn_Set = true;}	
 	if(Btn_Store.GetScreenRect().Contains(position))
 	{Is_Btn_Store = true;}	
-	// Pressing Btn_Mg sets the store flag, so releasing on the store button after pressing here
-	// still opens the store.
 	if(Btn_Mg.GetScreenRect().Contains(position))
-	{Is_Btn_Store = true;}	
+	{Is_Btn_Mg = true;}	
 	
 
 	

@@ -59,7 +59,7 @@ public class TimeScript : MonoBehaviour
             	sec = 0;
             	min = min + 1;
          	}
-         	if(min == 59)
+         	if(min == 60)
          	{
             	min = 0;
              	hou = hou + 1;

@@ -1,0 +1,22 @@
+// Stand-in for the sample-assets CarController: drives the car's Rigidbody from a steer and an
+// accel value. Forward speed grows by accel × acceleration × deltaTime within [0, topSpeed];
+// sideways speed is steer × steeringSpeed.
+using UnityEngine;
+
+public class CarController : MonoBehaviour
+{
+	public float acceleration = 1.5f;
+	public float topSpeed = 50;
+	public float steeringSpeed = 5;
+
+	/// <summary>The body's speed in m/s.</summary>
+	public float CurrentSpeed { get { return rigidbody.velocity.magnitude; } }
+
+	public void Move(float steer, float accel)
+	{
+		Vector3 v = rigidbody.velocity;
+		v.z = Mathf.Clamp(v.z + accel * acceleration * Time.deltaTime, 0, topSpeed);
+		v.x = Mathf.Clamp(steer, -1, 1) * steeringSpeed;
+		rigidbody.velocity = v;
+	}
+}
