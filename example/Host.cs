@@ -68,7 +68,7 @@ public static class Host
 		if (keyboard == null || !keyboard.active) { Console.WriteLine("no keyboard is open"); return; }
 		keyboard.done = true;
 		keyboard.active = false;
-		Engine.Frame();
+		Engine.Run(2 * Engine.Step);
 	}
 
 	/// <summary>The middle of the named object's GUITexture on screen, else the screen point of its collider.</summary>
