@@ -6,8 +6,8 @@ using UnityEngine;
 public class CarController : MonoBehaviour
 {
 	public float acceleration = 1.5f;
-	public float topSpeed = 50;
-	public float steeringSpeed = 5;
+	public float topSpeed = 60;
+	public float steeringSpeed = 10;
 
 	/// <summary>The body's speed in m/s.</summary>
 	public float CurrentSpeed { get { return rigidbody.velocity.magnitude; } }
