@@ -54,9 +54,9 @@ public class GameTests
 	public void ShortSwipesAndSlowSpeedsDoNotBrake()
 	{
 		Play.Game();
-		Host.Swipe(640, 500, 640, 440);
+		Host.Swipe(640, 500, 640, 430);
 		Assert.False(Swipe_RS.myScript.Is_Brake);
-		Host.Swipe(640, 500, 640, 300);
+		Host.Swipe(640, 500, 640, 420);
 		Assert.True(Swipe_RS.myScript.Is_Brake);
 		Assert.Equal(0, Swipe_RS.myScript.BrakeValue);
 	}
@@ -327,11 +327,18 @@ public class PlayTests
 	public void EachGamePicksATunnelAndObstacleTexturePairAndASkybox()
 	{
 		Play.Game();
-		TheamManager theme = Play.Get<TheamManager>("TheamManager");
-		int pair = System.Array.IndexOf(theme.TunnelTex, theme.GameTunnel.mainTexture);
-		Assert.True(pair >= 0);
-		Assert.Same(theme.ObstcleTex[pair], theme.Obstcle.mainTexture);
-		Assert.Contains(Play.Get<Skybox>("MainCamera").material, theme.Skyboxes);
+		System.Collections.Generic.HashSet<int> pairs = new System.Collections.Generic.HashSet<int>();
+		for (int game = 0; game < 8; game++)
+		{
+			TheamManager theme = Play.Get<TheamManager>("TheamManager");
+			int pair = System.Array.IndexOf(theme.TunnelTex, theme.GameTunnel.mainTexture);
+			pairs.Add(pair);
+			Assert.Same(theme.ObstcleTex[pair], theme.Obstcle.mainTexture);
+			Assert.Contains(Play.Get<Skybox>("MainCamera").material, theme.Skyboxes);
+			Engine.Load("Game");
+			Engine.Frame();
+		}
+		Assert.True(pairs.Count > 1);
 	}
 
 	[Fact]
