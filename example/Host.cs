@@ -116,7 +116,7 @@ public static class Host
 			}
 			if (g.GetComponent<GUIText>() != null) text.AppendLine("  text " + g.name + " \"" + g.GetComponent<GUIText>().text + "\" at " + g.transform.position);
 			if (g.GetComponent<TextMesh>() != null) text.AppendLine("  text " + g.name + " \"" + g.GetComponent<TextMesh>().text + "\"");
-			if (g.GetComponent<Collider>() != null && Camera.main != null && g.transform.position.z > Camera.main.transform.position.z && OnScreen(Screen(g.transform.position)))
+			if (g.GetComponent<Collider>() != null && g.transform.localScale.x != 0 && Camera.main != null && g.transform.position.z > Camera.main.transform.position.z && OnScreen(Screen(g.transform.position)))
 			{
 				Vector2 p = Screen(g.transform.position);
 				text.AppendLine("  3D " + g.name + " (" + g.tag + ") at " + p.x.ToString("0") + " " + p.y.ToString("0"));

@@ -10,7 +10,6 @@ public class GameTests
 	[Fact]
 	public void TheChosenCarPicksUpSpeedAndSteersAboveFiftyMph()
 	{
-		CarController_RS.CarNum = 3;
 		Host.Boot(1);
 		CarController_RS.CarNum = 3;
 		Engine.Load("Game");

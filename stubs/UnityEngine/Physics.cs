@@ -50,7 +50,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public float distance;
 		public Transform transform { get { return collider.transform; } }
 	}
 
@@ -70,7 +69,7 @@ namespace UnityEngine
 				if (!Slab(ray.origin.x, ray.direction.x, c.x - h.x, c.x + h.x, ref near, ref far)) continue;
 				if (!Slab(ray.origin.y, ray.direction.y, c.y - h.y, c.y + h.y, ref near, ref far)) continue;
 				if (!Slab(ray.origin.z, ray.direction.z, c.z - h.z, c.z + h.z, ref near, ref far)) continue;
-				if (hit.collider == null || near < best) { hit.collider = box; hit.distance = near; best = near; }
+				if (hit.collider == null || near < best) { hit.collider = box; best = near; }
 			}
 			return hit.collider != null;
 		}
