@@ -3,7 +3,7 @@ using Xunit;
 
 public class GameTests
 {
-	static GameObject Car { get { return Engine.Find("PlayerCar"); } }
+	static GameObject Car { get { return Play.Find("PlayerCar"); } }
 
 	static float Mph { get { return TunnelLoop.myScript.CarSpeed; } }
 
@@ -14,13 +14,13 @@ public class GameTests
 		CarController_RS.CarNum = 3;
 		Engine.Load("Game");
 		Host.Wait(3.1f);
-		Assert.True(Engine.Find("Car_4").activeSelf);
-		Assert.False(Engine.Find("Car_1").activeSelf);
-		Assert.True(Engine.Find("HelpHand_Right").activeSelf);
+		Assert.True(Play.Find("Car_4").activeSelf);
+		Assert.False(Play.Find("Car_1").activeSelf);
+		Assert.True(Play.Find("HelpHand_Right").activeSelf);
 		Host.Wait(1.5f);
 		Assert.True(Mph > 50);
 		Assert.InRange(float.Parse(Play.Get<GUIText>("Speed_T").text.Replace(" mph", "")), Mph - 2, Mph);
-		Transform tunnel = Engine.Find("TunnelObj").transform;
+		Transform tunnel = Play.Find("TunnelObj").transform;
 		Host.Hold("RightTurn", 0.5f);
 		float right = Car.transform.position.x;
 		Assert.True(right > 1);
@@ -30,8 +30,8 @@ public class GameTests
 		Host.Wait(1);
 		Assert.InRange(Car.transform.position.x, -0.5f, 0.5f);
 		Host.Wait(1);
-		Assert.False(Engine.Find("HelpHand_Right").activeSelf);
-		Assert.False(Engine.Find("HelpHand_Left").activeSelf);
+		Assert.False(Play.Find("HelpHand_Right").activeSelf);
+		Assert.False(Play.Find("HelpHand_Left").activeSelf);
 	}
 
 	[Fact]
@@ -66,17 +66,17 @@ public class GameTests
 		Play.Game();
 		Host.Wait(5.5f);
 		Assert.True(Play.Logged("Tunner Triggerd"));
-		Assert.Equal(450, Engine.Find("TunnelMain2").transform.position.z);
-		Assert.Equal(470, Engine.Find("TunnelBar2").transform.position.z);
+		Assert.Equal(450, Play.Find("TunnelMain2").transform.position.z);
+		Assert.Equal(470, Play.Find("TunnelBar2").transform.position.z);
 		Car.transform.position = new Vector3(0, 0, 465);
 		Host.Wait(0.3f);
-		Assert.Equal(900, Engine.Find("TunnelMain1").transform.position.z);
-		Assert.Equal(940, Engine.Find("TunnelBar1").transform.position.z);
+		Assert.Equal(900, Play.Find("TunnelMain1").transform.position.z);
+		Assert.Equal(940, Play.Find("TunnelBar1").transform.position.z);
 
 		Car.transform.position = new Vector3(0, 0, 150);
 		Host.Wait(0.4f);
 		Assert.True(Play.Logged("Obstcle Set 1"));
-		Assert.Equal(300, Engine.Find("Obstacle1").transform.position.z);
+		Assert.Equal(300, Play.Find("Obstacle1").transform.position.z);
 		Assert.Single(System.Array.FindAll(TunnelLoop.myScript.ObstaclesObj1, slot => slot.activeSelf));
 	}
 
@@ -100,9 +100,9 @@ public class GameTests
 		Assert.True(TunnelLoop.myScript.Is_LevelFail);
 		Assert.True(Play.Get<AudioSource>("Sound_Crash").isPlaying);
 		Assert.False(Play.Get<AudioSource>("Sound_Accel").isPlaying);
-		Assert.True(Engine.Find("WreckPiece").activeInHierarchy);
+		Assert.True(Play.Find("WreckPiece").activeInHierarchy);
 		Host.Wait(1.1f);
-		Assert.Equal(1500 * Engine.Step, Engine.Find("WreckPiece").rigidbody.velocity.y, 3);
+		Assert.Equal(1500 * Engine.Step, Play.Find("WreckPiece").rigidbody.velocity.y, 3);
 		Assert.Equal(-1.5f, Play.Get<GUIText>("Distance_T").transform.position.x);
 		Assert.True(Play.Get<AudioSource>("Sound_Fail").isPlaying);
 		Host.Wait(2.5f);
@@ -155,7 +155,7 @@ public class GameTests
 
 public class PlayTests
 {
-	static GameObject Car { get { return Engine.Find("PlayerCar"); } }
+	static GameObject Car { get { return Play.Find("PlayerCar"); } }
 
 	static void Set(object script, string field, object value)
 	{
@@ -195,8 +195,8 @@ public class PlayTests
 	public void ClockRollsMinutesAtSixtySeconds()
 	{
 		Play.Game();
-		Engine.Find("Obstacle1").SetActive(false);
-		Engine.Find("Obstacle2").SetActive(false);
+		Play.Find("Obstacle1").SetActive(false);
+		Play.Find("Obstacle2").SetActive(false);
 		Set(TimeScript.myScript, "min", 58);
 		Set(TimeScript.myScript, "sec", 55f);
 		Host.Wait(10);
@@ -212,11 +212,11 @@ public class PlayTests
 		Assert.Equal(2, PlayerPrefs.GetInt(MyEnum.UnLckdEmblumes));
 		Assert.Equal(2, PlayerPrefs.GetInt(MyEnum.UnLckCars));
 		Host.Wait(0.7f);
-		Assert.Equal(0, Engine.Find("CarUnLockGUI").transform.localScale.x);
+		Assert.Equal(0, Play.Find("CarUnLockGUI").transform.localScale.x);
 		Assert.Equal("CarUnLock_1", Play.Get<GUITexture>("CarUnLockGUI").texture.name);
 		Assert.Equal("EmblumUnLock_1", Play.Get<GUITexture>("EmblumUnLOckGUI").texture.name);
 		Host.Wait(1.5f);
-		Assert.Equal(-0.465f, Engine.Find("CarUnLockGUI").transform.localScale.x);
+		Assert.Equal(-0.465f, Play.Find("CarUnLockGUI").transform.localScale.x);
 	}
 
 	[Fact]
@@ -244,14 +244,14 @@ public class PlayTests
 			Set(TimeScript.myScript, "min", minutes[i]);
 			Engine.Frame();
 			PlayAreaScript.myScript.FinalScore = 7500;
-			GameObject holder = Engine.Find(i % 2 == 0 ? "Obstacle1" : "Obstacle2");
+			GameObject holder = Play.Find(i % 2 == 0 ? "Obstacle1" : "Obstacle2");
 			Car.transform.position = holder.transform.position + new Vector3(0, 3, 4.5f);
 			Host.Wait(0.6f);
 			Assert.Equal(expected[i], Debug.lines.FindLast(line => line.StartsWith("Obstcle Set")));
 		}
-		float turned = Engine.Find("Obstacle1").transform.eulerAngles.z;
+		float turned = Play.Find("Obstacle1").transform.eulerAngles.z;
 		Host.Wait(1);
-		Assert.Equal(25, Engine.Find("Obstacle1").transform.eulerAngles.z - turned, 1);
+		Assert.Equal(25, Play.Find("Obstacle1").transform.eulerAngles.z - turned, 1);
 	}
 
 	[Fact]
@@ -262,25 +262,25 @@ public class PlayTests
 		Host.Tap("Btn_Pause");
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(0, AudioListener.volume);
-		Assert.True(Engine.Find("PausePage").activeSelf);
-		Assert.False(Engine.Find("PlayAreaObj").activeSelf);
+		Assert.True(Play.Find("PausePage").activeSelf);
+		Assert.False(Play.Find("PlayAreaObj").activeSelf);
 		float frozen = Time.time;
 		Host.Wait(2);
 		Assert.Equal(frozen, Time.time);
-		Assert.False(Engine.Find("HelpHand_Right").activeSelf);
+		Assert.False(Play.Find("HelpHand_Right").activeSelf);
 		Host.Tap("Btn_Sound");
 		Host.Tap("Btn_Play");
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(0, AudioListener.volume);
-		Assert.False(Engine.Find("PausePage").activeSelf);
+		Assert.False(Play.Find("PausePage").activeSelf);
 		Host.Wait(0.6f);
-		Assert.True(Engine.Find("HelpHand_Right").activeSelf);
+		Assert.True(Play.Find("HelpHand_Right").activeSelf);
 
 		Host.Tap("Btn_Pause");
 		Host.Tap("Btn_Retry");
 		Assert.Equal("Game", Application.loadedLevelName);
 		Assert.Equal(1, Time.timeScale);
-		Assert.False(Engine.Find("PausePage").activeSelf);
+		Assert.False(Play.Find("PausePage").activeSelf);
 
 		Host.Tap("Btn_Pause");
 		Host.Tap("Btn_Home");

@@ -9,7 +9,7 @@ public class LoadingTests
 	public void LoadingTextGrowsADotEveryHalfSecondThenOpensTheMenu()
 	{
 		Host.Boot(1);
-		TextMesh text = Engine.Find("Text_Loading").GetComponent<TextMesh>();
+		TextMesh text = Play.Find("Text_Loading").GetComponent<TextMesh>();
 		Assert.Equal("Loading.", text.text);
 		Host.Wait(1.02f);
 		Assert.Equal("Loading..", text.text);

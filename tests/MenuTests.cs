@@ -25,8 +25,8 @@ public class MenuTests
 		Host.Wait(2);
 		Assert.False(Shown("Panel_Set"));
 		Assert.Equal(0, Play.Get<GUITexture>("Btn_Set").transform.position.x);
-		Assert.False(Engine.Find("IconLock_3").activeSelf);
-		Assert.True(Engine.Find("IconLock_4").activeSelf);
+		Assert.False(Play.Find("IconLock_3").activeSelf);
+		Assert.True(Play.Find("IconLock_4").activeSelf);
 
 		Host.Tap("Btn_Store");
 		Host.Wait(1.5f);
@@ -55,12 +55,12 @@ public class MenuTests
 		Play.Menu();
 		Host.Tap("Btn_Play");
 		Host.Wait(2.5f);
-		Assert.True(Engine.Find("IconLock_2").activeSelf);
+		Assert.True(Play.Find("IconLock_2").activeSelf);
 		Host.Tap("CarIcon_3");
 		Assert.Equal(2, CarController_RS.CarNum);
 		Assert.Equal("CarIconGreen_3", Play.Get<GUITexture>("CarIcon_3").texture.name);
-		Assert.True(Engine.Find("MyCar_3").activeSelf);
-		Assert.False(Engine.Find("MyCar_1").activeSelf);
+		Assert.True(Play.Find("MyCar_3").activeSelf);
+		Assert.False(Play.Find("MyCar_1").activeSelf);
 		Assert.Equal(0.2f, Play.Get<GUITexture>("Btn_Start_Cs").color.a);
 		Host.Tap("Btn_Start_Cs");
 		Host.Wait(1);
@@ -69,7 +69,7 @@ public class MenuTests
 
 		Host.Tap("Btn_Menu_Cs");
 		Assert.Equal(0, CarController_RS.CarNum);
-		Assert.True(Engine.Find("MyCar_1").activeSelf);
+		Assert.True(Play.Find("MyCar_1").activeSelf);
 	}
 
 	[Fact]
@@ -205,20 +205,20 @@ public class MenuTests
 		Host.Tap("Btn_Buy1_Str");
 		Host.Tap("Btn_Buy2_Str");
 		Assert.True(Play.Logged("purchaseProduct com.integer.furiouscardrivestunts.noads: unpaid"));
-		Assert.True(Engine.Find("Btn_Buy1_Str").activeSelf);
+		Assert.True(Play.Find("Btn_Buy1_Str").activeSelf);
 		Assert.Equal("", PlayerPrefs.GetString(gameEnums.NoAds));
 		Assert.Equal(0, PlayerPrefs.GetInt(MyEnum.UnLckCars));
 
 		GoogleIABManager.purchaseSucceeded("com.integer.furiouscardrivestunts.unlockallcars");
-		Assert.False(Engine.Find("Btn_Buy2_Str").activeSelf);
+		Assert.False(Play.Find("Btn_Buy2_Str").activeSelf);
 		Assert.Equal(4, PlayerPrefs.GetInt(MyEnum.UnLckCars));
 		GoogleIABManager.purchaseSucceeded("com.integer.furiouscardrivestunts.noads");
 		Assert.Equal("true", PlayerPrefs.GetString(gameEnums.NoAds));
 
 		Engine.Load("MenuScene");
 		Engine.Frame();
-		Assert.False(Engine.Find("Btn_Buy1_Str").activeSelf);
-		Assert.False(Engine.Find("Btn_Buy2_Str").activeSelf);
+		Assert.False(Play.Find("Btn_Buy1_Str").activeSelf);
+		Assert.False(Play.Find("Btn_Buy2_Str").activeSelf);
 	}
 
 	[Fact]

@@ -16,7 +16,16 @@ static class Play
 		Engine.Frame();
 	}
 
-	public static T Get<T>(string name) where T : Component { return Engine.Find(name).GetComponent<T>(); }
+	/// <summary>The active object of that name, else any.</summary>
+	public static GameObject Find(string name)
+	{
+		GameObject found = null;
+		foreach (GameObject g in Engine.Objects())
+			if (g.name == name && (found == null || g.activeInHierarchy && !found.activeInHierarchy)) found = g;
+		return found;
+	}
+
+	public static T Get<T>(string name) where T : Component { return Find(name).GetComponent<T>(); }
 
 	public static bool Logged(string text) { return Debug.lines.Exists(line => line.Contains(text)); }
 

@@ -32,13 +32,13 @@ public class ScreenTests
 		Assert.Equal(36, Play.Get<GUIText>("NAME_T").fontSize);
 		Engine.Load("MenuGUI");
 		Engine.Frame();
-		Assert.Equal(1.28f, Engine.Find("BackGround").transform.localScale.x, 3);
-		Assert.Equal(1.25f, Engine.Find("BackGround").transform.localScale.y, 3);
+		Assert.Equal(1.28f, Play.Find("BackGround").transform.localScale.x, 3);
+		Assert.Equal(1.25f, Play.Find("BackGround").transform.localScale.y, 3);
 	}
 
 	static Color Tint(string name) { return Play.Get<SpriteRenderer>(name).color; }
 
-	static float Scale(string name) { return Engine.Find(name).transform.localScale.x; }
+	static float Scale(string name) { return Play.Find(name).transform.localScale.x; }
 
 	[Fact]
 	public void SpriteMenuPagesComeAndGoAndTakeTapsOnlyOnceIn()

@@ -49,13 +49,6 @@ namespace UnityEngine
 
 		public static IEnumerable<GameObject> Objects() { return objects.ToArray(); }
 
-		public static GameObject Find(string name)
-		{
-			foreach (GameObject g in objects)
-				if (g.name == name && g.activeInHierarchy) return g;
-			return objects.Find(g => g.name == name);
-		}
-
 		/// <summary>The pointer's position and whether button 0 is held, for the next frame.</summary>
 		public static void Pointer(float x, float y, bool held)
 		{
