@@ -99,7 +99,7 @@ public static class Host
 			((world.y - c.y) / (2 * camera.orthographicSize) + 0.5f) * UnityEngine.Screen.height);
 	}
 
-	/// <summary>The scene, what is on screen and the saved preferences.</summary>
+	/// <summary>The scene, what is on screen, the sound volume and the saved preferences.</summary>
 	public static string Look()
 	{
 		StringBuilder text = new StringBuilder();
@@ -112,7 +112,7 @@ public static class Host
 			{
 				Rect r = texture.GetScreenRect();
 				if (r.width > 0 && r.height > 0 && r.x < UnityEngine.Screen.width && r.x + r.width > 0 && r.y < UnityEngine.Screen.height && r.y + r.height > 0 && texture.color.a > 0)
-					text.AppendLine("  texture " + g.name + " " + r + " alpha " + texture.color.a.ToString("0.00"));
+					text.AppendLine("  texture " + g.name + " (" + texture.texture.name + ") " + r + " alpha " + texture.color.a.ToString("0.00"));
 			}
 			if (g.GetComponent<GUIText>() != null) text.AppendLine("  text " + g.name + " \"" + g.GetComponent<GUIText>().text + "\" at " + g.transform.position);
 			if (g.GetComponent<TextMesh>() != null) text.AppendLine("  text " + g.name + " \"" + g.GetComponent<TextMesh>().text + "\"");
@@ -122,6 +122,9 @@ public static class Host
 				text.AppendLine("  3D " + g.name + " (" + g.tag + ") at " + p.x.ToString("0") + " " + p.y.ToString("0"));
 			}
 		}
+		Skybox sky = Camera.main == null ? null : Camera.main.GetComponent<Skybox>();
+		if (sky != null && sky.material != null) text.AppendLine("  skybox " + sky.material.name);
+		text.AppendLine("  volume " + AudioListener.volume);
 		foreach (KeyValuePair<Rect, string> label in GUI.labels) text.AppendLine("  label \"" + label.Value + "\" " + label.Key);
 		foreach (KeyValuePair<string, object> pref in PlayerPrefs.saved) text.AppendLine("  pref " + pref.Key + " = " + pref.Value);
 		return text.ToString();

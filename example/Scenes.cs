@@ -133,7 +133,7 @@ public static class Scenes
 		menu.MyCamera = camera;
 		menu.CamPos_AtStart = Obj("CamPos_AtStart", 0, 0, -100);
 		menu.CamPos_AtDoor1 = Obj("CamPos_AtDoor1", 0, 0, -90);
-		menu.CamPos_AtMenu = Obj("CamPos_AtMenu", 0, 0, -60);
+		menu.CamPos_AtMenu = Obj("CamPos_AtMenu", 0, 0, -75);
 		menu.CamPos_AtFreeView = Obj("CamPos_AtFreeView", 0, 0, -75);
 		menu.Door = new[] { Animated("Door_Left"), Animated("Door_Right") };
 		menu.GlassDoor = new[] { Animated("GlassDoor_Left"), Animated("GlassDoor_Right") };

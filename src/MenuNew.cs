@@ -241,6 +241,7 @@ void Start()
 		
 		// EmblumNo indexes Emblumes directly, so the stored value must stay below Emblumes.Length.
 		EmblumCount= PlayerPrefs.GetInt(MyEnum.EmblumNo);
+		PlayAreaScript.EmublumCount = EmblumCount;
 		EmblumSelection();	
 		
 		Is_FreeView= false;	

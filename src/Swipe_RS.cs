@@ -23,13 +23,13 @@ public class Swipe_RS : MonoBehaviour
 	{
 		if (Is_NeedBreak)
 		{
-			if (Input.GetMouseButton(0))
-			{
-				ButtonEvent(Input.mousePosition);
-			}
 			if (Input.GetMouseButtonDown(0))
 			{
 				ButtonDownEvent(Input.mousePosition);
+			}
+			if (Input.GetMouseButton(0))
+			{
+				ButtonEvent(Input.mousePosition);
 			}
 			if (Input.GetMouseButtonUp(0))
 			{

@@ -77,7 +77,7 @@ public class TimeScript : MonoBehaviour
 	   
     string TimeForamatConverter () 
     {
-    	TimeString = string.Format ( "{0:00}:{1:00}",min, sec);
+    	TimeString = string.Format ( "{0:00}:{1:00}",min, Mathf.Floor(sec));
     	
         return TimeString;  
     }

@@ -23,8 +23,9 @@ using UnityEngine;
      
      void Update ()
      {
-	  
-	    
+	    countDownSeconds = Mathf.Clamp(countDownSeconds - Time.deltaTime, 0, countDownSeconds);
+	    displayMinutes = (int)countDownSeconds / 60;
+	    displaySeconds = (int)countDownSeconds % 60;
      }
      
      void OnGUI()

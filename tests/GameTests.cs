@@ -21,9 +21,9 @@ public class GameTests
 		Assert.True(Mph > 50);
 		Assert.InRange(float.Parse(Play.Get<GUIText>("Speed_T").text.Replace(" mph", "")), Mph - 2, Mph);
 		Transform tunnel = Play.Find("TunnelObj").transform;
-		Host.Hold("RightTurn", 0.5f);
+		Host.Hold("RightTurn", 1);
 		float right = Car.transform.position.x;
-		Assert.True(right > 1);
+		Assert.InRange(right, 1, 3.5f);
 		Assert.NotEqual(0, tunnel.eulerAngles.z);
 		Host.Hold("LeftTurn", 0.5f);
 		Assert.True(Car.transform.position.x < right - 1);
@@ -54,6 +54,7 @@ public class GameTests
 	{
 		Play.Game();
 		Host.Swipe(640, 500, 640, 430);
+		Host.Tap(640, 300);
 		Assert.False(Swipe_RS.myScript.Is_Brake);
 		Host.Swipe(640, 500, 640, 420);
 		Assert.True(Swipe_RS.myScript.Is_Brake);
@@ -127,6 +128,8 @@ public class GameTests
 		Crash(70);
 		Assert.Equal(25, TunnelLoop.myScript.CarHealth);
 		Assert.False(TunnelLoop.myScript.Is_LevelFail);
+		Host.Wait(0.1f);
+		Assert.Equal(0, Car.transform.position.y);
 		Car.transform.position = new Vector3(0, 0, 100);
 		Engine.Frame();
 		Crash(40);
@@ -178,7 +181,8 @@ public class PlayTests
 		Host.Boot(1);
 		PlayerPrefs.SetString(MyEnum.DriverName, "Ace");
 		PlayerPrefs.SetInt(MyEnum.GameBestScore, 25);
-		PlayAreaScript.EmublumCount = 2;
+		PlayerPrefs.SetInt(MyEnum.EmblumNo, 2);
+		Host.Wait(3);
 		Engine.Load("Game");
 		Host.Wait(5.2f);
 		Assert.Equal("Ace", Play.Get<GUIText>("PlayerName").text);
@@ -198,9 +202,11 @@ public class PlayTests
 		Play.Find("Obstacle1").SetActive(false);
 		Play.Find("Obstacle2").SetActive(false);
 		Set(TimeScript.myScript, "min", 58);
-		Set(TimeScript.myScript, "sec", 55f);
-		Host.Wait(10);
-		Assert.Equal("59:05", Play.Get<GUIText>("TimeText").text);
+		Set(TimeScript.myScript, "sec", 54.7f);
+		Host.Wait(5);
+		Assert.Equal("58:59", Play.Get<GUIText>("TimeText").text);
+		Host.Wait(5);
+		Assert.Equal("59:04", Play.Get<GUIText>("TimeText").text);
 		Assert.Equal(59, TimeScript.myScript.TimeInMin);
 	}
 

@@ -175,6 +175,9 @@ public class MenuTests
 		Host.Wait(1);
 		Assert.False(orbit.enabled);
 		Assert.Equal(0.795f, Play.Get<GUITexture>("Btn_Start_Cs").transform.position.x);
+		Host.Tap("MyCar_1");
+		Host.Wait(1);
+		Assert.True(orbit.enabled);
 	}
 
 	[Fact]

@@ -90,11 +90,15 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void TimerLabelIsDrawnWhereItsFieldsPlaceIt()
+	public void TimerLabelCountsDownWhereItsFieldsPlaceIt()
 	{
 		Host.Boot(1);
 		Engine.Load("MenuGUI");
-		Engine.Frame();
-		Assert.Contains(new System.Collections.Generic.KeyValuePair<Rect, string>(new Rect(512, 64, 1280 / 3.5f, 1280 / 3.5f), "00:00"), GUI.labels);
+		Host.Wait(1.5f);
+		Assert.Contains(new System.Collections.Generic.KeyValuePair<Rect, string>(new Rect(512, 64, 1280 / 3.5f, 1280 / 3.5f), "01:38"), GUI.labels);
+		Host.Wait(5);
+		Assert.Equal("01:33", GUI.labels[0].Value);
+		Host.Wait(100);
+		Assert.Equal("00:00", GUI.labels[0].Value);
 	}
 }
