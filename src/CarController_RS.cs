@@ -218,9 +218,9 @@ public class CarController_RS : MonoBehaviour {
 				TunnelValue +=0.25f;
 				MyTunnel.transform.eulerAngles = new Vector3 (MyTunnel.transform.eulerAngles.x,MyTunnel.transform.eulerAngles.y,MyTunnel.transform.eulerAngles.z-1);
 				
-				// SteerValue grows by 0.25 per frame, so holding right reaches the cap of 1 after
-				// about five frames; leaving the band x in (-3.5, 3.5], y in (-1.7, 1.3] drops it
-				// to zero.
+				// SteerValue grows by 0.25 per frame, so holding right reaches the cap of 1 after four
+				// frames and stays there; leaving the band x in (-3.5, 3.5], y in (-1.7, 1.3] drops it to
+				// zero.
 				if(SteerValue <=1)
 				{
 					if (MyCar.transform.position.y > -1.7f && MyCar.transform.position.y <= 1.3f)
@@ -229,7 +229,7 @@ public class CarController_RS : MonoBehaviour {
 						{
 							if(MyCar.transform.position.x > -3.5)
 							{
-								SteerValue += 0.25f;
+								SteerValue = Mathf.Clamp(SteerValue + 0.25f, -1, 1);
 								Is_RightTurn = true;
 								Is_LeftTurn = false;
 								
@@ -274,7 +274,7 @@ public class CarController_RS : MonoBehaviour {
 							{
 								Is_LeftTurn = true;
 								Is_RightTurn = false;
-								SteerValue -=0.25f;				
+								SteerValue = Mathf.Clamp(SteerValue - 0.25f, -1, 1);				
 							}
 							else
 							{
@@ -412,7 +412,7 @@ public class CarController_RS : MonoBehaviour {
 
 				if(TunnelLoop.myScript.Is_LevelFail == false)
 				{
-					MyCar.transform.eulerAngles =  Vector3.Lerp(new Vector3(MyCar.transform.rotation.x, MyCar.transform.rotation.y, MyCar.transform.rotation.z), new Vector3(0, 0, 0), Time.deltaTime * 2);
+					MyCar.transform.eulerAngles =  Vector3.Lerp(new Vector3(Mathf.DeltaAngle(0, MyCar.transform.eulerAngles.x), Mathf.DeltaAngle(0, MyCar.transform.eulerAngles.y), Mathf.DeltaAngle(0, MyCar.transform.eulerAngles.z)), new Vector3(0, 0, 0), Time.deltaTime * 2);
 				}
 			}
 		}	

@@ -25,7 +25,7 @@ public class GUIFixer : MonoBehaviour {
 		// On Android the screen orientation decides; elsewhere the Is_Port flag does.
 		if (Application.platform == RuntimePlatform.Android )
 		{
-			if(Screen.orientation == ScreenOrientation.Portrait)
+			if(Screen.orientation == ScreenOrientation.Portrait || Screen.orientation == ScreenOrientation.PortraitUpsideDown)
 			{
 				GUIPageWidth	=	800.0f;			
 				GUIPageHeight =	1280.0f;
@@ -35,7 +35,7 @@ public class GUIFixer : MonoBehaviour {
 				
 			}
 		
-			else if(Screen.orientation == ScreenOrientation.Landscape)
+			else if(Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
 			{	
 				GUIPageWidth	=	1280.0f;			
 				GUIPageHeight =	800.0f;

@@ -433,7 +433,7 @@ public class MenuGUI : MonoBehaviour {
 						MenuIn();
 						StoreOut();
 					}
-					if(hit.collider.gameObject.name == "Btn_MG_Store" && Is_Btn_Mg_Set)
+					if(hit.collider.gameObject.name == "Btn_MG_Store" && Is_BtnMg_Store)
 					{
 						
 					}

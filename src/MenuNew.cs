@@ -167,7 +167,7 @@ public class MenuNew : MonoBehaviour
 void Start()
 {
 	// These defaults must be written before the reads further down, so a first run sees the name
-	// "Player", one unlocked emblem and emblem number 1.
+	// "Player", one unlocked emblem and emblem number 0.
 	if(!PlayerPrefs.HasKey(MyEnum.DriverName))
 	{
 		PlayerPrefs.SetString(MyEnum.DriverName, "Player");
@@ -178,7 +178,7 @@ void Start()
 	}
 	if(!PlayerPrefs.HasKey(MyEnum.EmblumNo))
 	{
-		PlayerPrefs.SetInt(MyEnum.EmblumNo, 1);
+		PlayerPrefs.SetInt(MyEnum.EmblumNo, 0);
 	}
 		
 	
@@ -585,9 +585,9 @@ void ButtonDownEvent(Vector2 position)
 	if(Btn_Edit.GetScreenRect().Contains(position))
 	{
 		// The texture set each frame in Update decides the action here: outside the editor, "ok"
-		// saves the name and loads the game; inside the editor, it saves the name and returns to
-		// car select.
-		if(Btn_Edit.texture == Btn_OkTex && Is_NameEditor == false)
+		// on the name panel saves the name and loads the game; inside the editor, it saves the name
+		// and returns to car select.
+		if(Btn_Edit.texture == Btn_OkTex && Is_NameEditor == false && Is_NamePlatePage == true)
 		{
 			PlayerPrefs.SetString(MyEnum.DriverName, NAME_T.text);
 			Loading_RS.levelName = "Game";Application.LoadLevel("Loading");

@@ -78,10 +78,11 @@ public class NameFeild : MonoBehaviour
     {      
         if (MenuNew.myScript.Is_NamePlatePage)
         {
-            // Keyboard text is copied only while the name is under 10 characters, so once it
-            // reaches 10 further typing is not picked up.
-            if (StringToEdit.Length < 10)
-                StringToEdit = keyboard.text;
+            // Keyboard text is cut to maxCharacters (10) and copied every frame, so typing past 10
+            // is dropped and deletions show.
+            if (keyboard.text.Length > maxCharacters)
+                keyboard.text = keyboard.text.Substring (0, maxCharacters);
+            StringToEdit = keyboard.text;
 
 
             if (keyboard.done) {

@@ -72,7 +72,7 @@ public class PlayAreaScript : MonoBehaviour
 	}
 	void DistanceCal()
 	{
-		if (TempDistance%20 ==0)
+		if (TempDistance/20 > Yards)
 		{
 			
 			Yards ++;

@@ -17,10 +17,17 @@ public class GameTests
 		Assert.True(Play.Find("Car_4").activeSelf);
 		Assert.False(Play.Find("Car_1").activeSelf);
 		Assert.True(Play.Find("HelpHand_Right").activeSelf);
+		Car.transform.eulerAngles = new Vector3(0, 0, 350);
+		Engine.Frame();
+		Assert.InRange(Car.transform.eulerAngles.z, -10, -9.5f);
 		Host.Wait(1.5f);
 		Assert.True(Mph > 50);
 		Assert.InRange(float.Parse(Play.Get<GUIText>("Speed_T").text.Replace(" mph", "")), Mph - 2, Mph);
 		Transform tunnel = Play.Find("TunnelObj").transform;
+		Vector2 turn = Host.Point("RightTurn");
+		Engine.Pointer(turn.x, turn.y, true);
+		for (int i = 0; i < 8; i++) Engine.Frame();
+		Assert.Equal(1, CarController_RS.myScript.SteerValue);
 		Host.Hold("RightTurn", 1);
 		float right = Car.transform.position.x;
 		Assert.InRange(right, 1, 3.5f);
@@ -165,14 +172,29 @@ public class PlayTests
 		script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(script, value);
 	}
 
-	/// <summary>One yard mark: the car stands one frame where the distance is a multiple of 20.</summary>
+	/// <summary>One yard mark: the car reaches the next multiple of 20.</summary>
 	static void YardMark(int yardsBefore)
 	{
 		Set(PlayAreaScript.myScript, "Yards", yardsBefore);
-		Car.transform.position = new Vector3(0, 0, 19.5f);
+		Car.transform.position = new Vector3(0, 0, 20 * yardsBefore + 19.5f);
 		Engine.Frame();
-		Car.transform.position = new Vector3(0, 0, 10);
-		Engine.Frame();
+	}
+
+	static void Drive(float from, float to, float step)
+	{
+		for (float z = from; z <= to; z += step) { Car.transform.position = new Vector3(0, 0, z); Engine.Frame(); }
+	}
+
+	[Fact]
+	public void EachYardMarkCountsOnceWhetherTheCarStandsOrSkipsIt()
+	{
+		Play.Game();
+		Play.Find("Obstacle1").SetActive(false);
+		Play.Find("Obstacle2").SetActive(false);
+		Drive(19.5f, 19.6f, 0.01f);
+		Assert.Equal("1 Yards", Play.Get<GUIText>("Distance_T").text);
+		Drive(22.5f, 61.5f, 3);
+		Assert.Equal("3 Yards", Play.Get<GUIText>("Distance_T").text);
 	}
 
 	[Fact]

@@ -112,6 +112,25 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void TheNameEditedFromCarSelectIsSavedAndTheHiddenOkStartsNothing()
+	{
+		Play.Menu();
+		Host.Tap("Btn_Play");
+		Host.Wait(2.5f);
+		Host.Tap("Btn_BlankLable");
+		Host.Wait(1);
+		Host.Tap("Btn_Edit");
+		Host.Type("Bob");
+		Host.Tap("Btn_Edit");
+		Assert.Equal("Bob", PlayerPrefs.GetString(MyEnum.DriverName));
+		Assert.False(MenuNew.myScript.Is_NamePlatePage);
+		Host.Wait(1);
+		Host.Tap("Btn_Edit");
+		Host.Wait(1);
+		Assert.Equal("MenuScene", Application.loadedLevelName);
+	}
+
+	[Fact]
 	public void LaterCancelsTheEditorOrStartsTheGameAsPlayer()
 	{
 		Play.Menu();
@@ -139,23 +158,26 @@ public class MenuTests
 	[Fact]
 	public void AnUnlockedEmblemIsChosenAndALockedOneIgnored()
 	{
-		Play.Menu();
+		Host.Boot(1);
+		PlayerPrefs.SetInt(MyEnum.UnLckdEmblumes, 2);
+		Host.Wait(6);
 		Host.Tap("Btn_Play");
 		Host.Wait(2.5f);
 		Host.Tap("Btn_Emblume");
 		Host.Wait(1);
 		Assert.Equal(0.2f, Play.Get<GUITexture>("EmblumIcon_2").color.a);
 		Host.Tap("EmblumIcon_2");
-		Assert.Equal(1, PlayerPrefs.GetInt(MyEnum.EmblumNo));
-		Host.Tap("EmblumIcon_0");
 		Assert.Equal(0, PlayerPrefs.GetInt(MyEnum.EmblumNo));
 		Assert.Equal("Emblume_0", Play.Get<GUITexture>("EmblumPlate").texture.name);
+		Host.Tap("EmblumIcon_1");
+		Assert.Equal(1, PlayerPrefs.GetInt(MyEnum.EmblumNo));
+		Assert.Equal("Emblume_1", Play.Get<GUITexture>("EmblumPlate").texture.name);
 		Host.Tap("Btn_Ok_Emblume");
 		Host.Wait(1);
 		Assert.Equal(0, Play.Get<GUITexture>("Panel_Emblume").color.a);
 		Engine.Load("Game");
 		Engine.Frame();
-		Assert.Equal("Emblem_0", Play.Get<GUITexture>("Emblem").texture.name);
+		Assert.Equal("Emblem_1", Play.Get<GUITexture>("Emblem").texture.name);
 	}
 
 	[Fact]

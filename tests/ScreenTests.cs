@@ -9,6 +9,7 @@ public class ScreenTests
 		Host.Boot(1);
 		Screen.width = 1920;
 		Screen.height = 1200;
+		Screen.orientation = ScreenOrientation.LandscapeRight;
 		Engine.Load("Game");
 		Engine.Frame();
 		Assert.Equal(new Rect(0, 0, 144, 144), Play.Get<GUITexture>("Btn_Pause").pixelInset);

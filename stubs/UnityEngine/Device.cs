@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum ScreenOrientation { Portrait, Landscape }
+	public enum ScreenOrientation { Portrait, PortraitUpsideDown, Landscape, LandscapeRight }
 
 	public enum RuntimePlatform { Android, LinuxPlayer }
 
