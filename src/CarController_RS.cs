@@ -408,7 +408,7 @@ public class CarController_RS : MonoBehaviour {
 			{
 				SteerValue =0;
 				TunnelValue =0;
-				MyCar.transform.position = Vector3.Lerp(new Vector3(MyCar.transform.position.x, MyCar.transform.position.y, MyCar.transform.position.z) , new Vector3(0, MyCar.transform.position.y, MyCar.transform.position.z), Time.deltaTime * 2);
+				MyCar.transform.position = Vector3.Lerp(MyCar.transform.position, new Vector3(0, MyCar.transform.position.y, MyCar.transform.position.z), Time.deltaTime * 2);
 
 				if(TunnelLoop.myScript.Is_LevelFail == false)
 				{

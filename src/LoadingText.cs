@@ -18,14 +18,14 @@ public class LoadingText : MonoBehaviour {
 	
 	 void loadingprogress()
 	{
-	 Text_Loading.text = string.Concat(Text_Loading.text,".");
+	 Text_Loading.text = Text_Loading.text + ".";
 	
 
 		// Dots grow every half second until the text passes 10 characters, then it resets to one
 		// dot.
 		if (Text_Loading.text.Length > 10) 
 		{
-			Text_Loading.text = string.Concat("Loading.");
+			Text_Loading.text = "Loading.";
 		}
 	}
 }

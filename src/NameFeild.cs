@@ -42,10 +42,10 @@ public class NameFeild : MonoBehaviour
     // Update is called once per frame
     void Update ()
     {
-        Name.text = string.Empty + StringToEdit;
+        Name.text = StringToEdit;
 
         if (MenuNew.myScript.Is_NamePlatePage) {
-            NameMain.text = string.Empty + StringToEdit;
+            NameMain.text = StringToEdit;
         }
         //==== it use Name edit button anywhere 
         if (Input.GetMouseButtonDown (0)) {
@@ -89,7 +89,7 @@ public class NameFeild : MonoBehaviour
                 // Finishing with an empty keyboard restores the saved driver name instead of
                 // leaving the field blank.
                 if (keyboard.text == string.Empty) {
-                    StringToEdit = (string)PlayerPrefs.GetString (MyEnum.DriverName);
+                    StringToEdit = PlayerPrefs.GetString (MyEnum.DriverName);
                 }
             }
         }

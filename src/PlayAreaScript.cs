@@ -64,10 +64,9 @@ public class PlayAreaScript : MonoBehaviour
 			TempDistance = (int)PlayerCar.transform.position.z + 1;
 			DistanceCal ();
 		}
-		Distance_T.text = string.Empty + Yards + " Yards";
+		Distance_T.text = Yards + " Yards";
 		
-		SpeedString = "{0:0} mph";
-		Speed_T.text = string.Format(SpeedString, TunnelLoop.myScript.CarSpeed);
+		Speed_T.text = string.Format("{0:0} mph", TunnelLoop.myScript.CarSpeed);
 		
 	}
 	void DistanceCal()
@@ -105,22 +104,21 @@ public class PlayAreaScript : MonoBehaviour
 	}
 	public void PlayAreaOut()
 	{
-		iTween.MoveTo(Btn_Pause.gameObject,iTween.Hash("x",1.5f,"time",1f,"islocal",true,"delay",(float)0,"easetype",iTween.EaseType.easeOutSine));
+		iTween.MoveTo(Btn_Pause.gameObject,iTween.Hash("x",1.5f,"time",1f,"islocal",true,"delay",0,"easetype",iTween.EaseType.easeOutSine));
 		
-		iTween.MoveTo(Distance_T.gameObject,iTween.Hash("x",-1.5f,"time",1f,"islocal",true,"delay",(float)0,"easetype",iTween.EaseType.easeOutSine));
-		iTween.MoveTo(Speed_T.gameObject,iTween.Hash("x",1.5f,"time",1f,"islocal",true,"delay",(float)0,"easetype",iTween.EaseType.easeOutSine));
-		iTween.MoveTo(TimeText.gameObject,iTween.Hash("x",1.5f,"time",1f,"islocal",true,"delay",(float)0,"easetype",iTween.EaseType.easeOutSine));
+		iTween.MoveTo(Distance_T.gameObject,iTween.Hash("x",-1.5f,"time",1f,"islocal",true,"delay",0,"easetype",iTween.EaseType.easeOutSine));
+		iTween.MoveTo(Speed_T.gameObject,iTween.Hash("x",1.5f,"time",1f,"islocal",true,"delay",0,"easetype",iTween.EaseType.easeOutSine));
+		iTween.MoveTo(TimeText.gameObject,iTween.Hash("x",1.5f,"time",1f,"islocal",true,"delay",0,"easetype",iTween.EaseType.easeOutSine));
 		
 		
-		iTween.MoveTo(Panel_Dist.gameObject,iTween.Hash("x",-1.5f,"time",1f,"islocal",true,"delay",(float)0,"easetype",iTween.EaseType.easeOutSine));
-		iTween.MoveTo(Panel_Speed.gameObject,iTween.Hash("x",1.5f,"time",1f,"islocal",true,"delay",(float)0,"easetype",iTween.EaseType.easeOutSine));
-		iTween.MoveTo(Panel_Time.gameObject,iTween.Hash("x",1.5f,"time",1f,"islocal",true,"delay",(float)0,"easetype",iTween.EaseType.easeOutSine));
+		iTween.MoveTo(Panel_Dist.gameObject,iTween.Hash("x",-1.5f,"time",1f,"islocal",true,"delay",0,"easetype",iTween.EaseType.easeOutSine));
+		iTween.MoveTo(Panel_Speed.gameObject,iTween.Hash("x",1.5f,"time",1f,"islocal",true,"delay",0,"easetype",iTween.EaseType.easeOutSine));
+		iTween.MoveTo(Panel_Time.gameObject,iTween.Hash("x",1.5f,"time",1f,"islocal",true,"delay",0,"easetype",iTween.EaseType.easeOutSine));
 		
-		iTween.MoveTo(PlayerName.gameObject,iTween.Hash("x",-1.5f,"time",1f,"islocal",true,"delay",(float)0,"easetype",iTween.EaseType.easeOutSine));
-		iTween.MoveTo(Emblem.gameObject,iTween.Hash("x",-1.5f,"time",1f,"islocal",true,"delay",(float)0,"easetype",iTween.EaseType.easeOutSine));
+		iTween.MoveTo(PlayerName.gameObject,iTween.Hash("x",-1.5f,"time",1f,"islocal",true,"delay",0,"easetype",iTween.EaseType.easeOutSine));
+		iTween.MoveTo(Emblem.gameObject,iTween.Hash("x",-1.5f,"time",1f,"islocal",true,"delay",0,"easetype",iTween.EaseType.easeOutSine));
 		
 	}
-	string SpeedString;
 	void BestScoreCal ()
 	{
 		if (FinalScore > PlayerPrefs.GetInt(MyEnum.GameBestScore))
