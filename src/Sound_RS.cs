@@ -32,14 +32,14 @@ void Start () {
 	void Update () {
         if (Input.GetMouseButtonDown(0) && !WebViewTest.ismoreGamesShowing)
 		{
-			MovementControl(Input.mousePosition);
+			ButtonDownEvent(Input.mousePosition);
 		}
 		if(Input.GetMouseButtonUp(0)&& !WebViewTest.ismoreGamesShowing)
 		{
-			MovementControl2(Input.mousePosition);
+			ButtonUpEvent(Input.mousePosition);
 		}
 	}
-	void MovementControl(Vector2 position)
+	void ButtonDownEvent(Vector2 position)
 	{
 		if (Sound_Btn.GetScreenRect().Contains(position))
 		{
@@ -47,7 +47,7 @@ void Start () {
 		}
 		
 	}
-	void MovementControl2(Vector2 position)
+	void ButtonUpEvent(Vector2 position)
 	{
 		if (Sound_Btn.GetScreenRect().Contains(position) && Is_SoundBtn)
 		{

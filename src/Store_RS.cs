@@ -28,10 +28,10 @@ public class Store_RS : MonoBehaviour
 	{
 		if (Input.GetMouseButtonDown(0) && !WebViewTest.ismoreGamesShowing)
 		{
-			MovementControl(Input.mousePosition);
+			ButtonDownEvent(Input.mousePosition);
 		}
 	}
-	void MovementControl(Vector2 position)
+	void ButtonDownEvent(Vector2 position)
 	{
 		if (Btn_Buy_NoAds.GetScreenRect().Contains(position) && Btn_Buy_NoAds.gameObject.activeInHierarchy)
 		{
