@@ -43,7 +43,7 @@ public class CarController_RS : MonoBehaviour {
 	// Help Hands Enabling
 	public GameObject[] HelpHands;
 	
-	private int i;
+	private int FrameCount;
 
 	private float GUITextureHeight;
 	private float GUITextureWidth;
@@ -345,11 +345,11 @@ public class CarController_RS : MonoBehaviour {
 	void CarStart()
 	{
 		// Example: starting from zero, the 30th call adds one to CarPickUp and restarts the count.
-		i=i+1;
-		if(i == 30)
+		FrameCount=FrameCount+1;
+		if(FrameCount == 30)
 		{
 			CarPickUp +=1;
-			i=0;
+			FrameCount=0;
 		}
 		
 	}
