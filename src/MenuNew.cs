@@ -241,7 +241,7 @@ void Start()
 		
 		// EmblumNo indexes Emblumes directly, so the stored value must stay below Emblumes.Length.
 		EmblumCount= PlayerPrefs.GetInt(MyEnum.EmblumNo);
-		PlayAreaScript.EmublumCount = EmblumCount;
+		PlayAreaScript.EmblumCount = EmblumCount;
 		EmblumSelection();	
 		
 		Is_FreeView= false;	
@@ -644,33 +644,33 @@ void ButtonDownEvent(Vector2 position)
 				// The alpha set by EmblumLockCheck acts as the lock flag: 0.5 means unlocked, and
 				// 0.2 blocks the tap.
 				if( EmblumIcons[0].color.a >= 0.5f)
-				{EmblumCount =0;PlayAreaScript.EmublumCount =0; PlayerPrefs.SetInt(MyEnum.EmblumNo,EmblumCount);EmblumSelection();}
+				{EmblumCount =0;PlayAreaScript.EmblumCount =0; PlayerPrefs.SetInt(MyEnum.EmblumNo,EmblumCount);EmblumSelection();}
 			}
 			if(i==1)
 			{
 				if( EmblumIcons[1].color.a >= 0.5f)
-				{EmblumCount =1;PlayAreaScript.EmublumCount =1; PlayerPrefs.SetInt(MyEnum.EmblumNo,EmblumCount);EmblumSelection();}
+				{EmblumCount =1;PlayAreaScript.EmblumCount =1; PlayerPrefs.SetInt(MyEnum.EmblumNo,EmblumCount);EmblumSelection();}
 
 			}
 			if(i==2)
 			{
 				if( EmblumIcons[2].color.a >= 0.5f)
-				{EmblumCount =2;PlayAreaScript.EmublumCount =2; PlayerPrefs.SetInt(MyEnum.EmblumNo,EmblumCount);EmblumSelection();}
+				{EmblumCount =2;PlayAreaScript.EmblumCount =2; PlayerPrefs.SetInt(MyEnum.EmblumNo,EmblumCount);EmblumSelection();}
 			}
 			if(i==3)
 			{
 				if( EmblumIcons[3].color.a >= 0.5f)
-				{EmblumCount =3;PlayAreaScript.EmublumCount =3; PlayerPrefs.SetInt(MyEnum.EmblumNo,EmblumCount);EmblumSelection();}
+				{EmblumCount =3;PlayAreaScript.EmblumCount =3; PlayerPrefs.SetInt(MyEnum.EmblumNo,EmblumCount);EmblumSelection();}
 			}
 			if(i==4)
 			{
 				if( EmblumIcons[4].color.a >= 0.5f)
-				{EmblumCount =4;PlayAreaScript.EmublumCount =4; PlayerPrefs.SetInt(MyEnum.EmblumNo,EmblumCount);EmblumSelection();}
+				{EmblumCount =4;PlayAreaScript.EmblumCount =4; PlayerPrefs.SetInt(MyEnum.EmblumNo,EmblumCount);EmblumSelection();}
 			}
 			if(i==5)
 			{
 				if( EmblumIcons[5].color.a >= 0.5f)
-				{EmblumCount =5;PlayAreaScript.EmublumCount =5; PlayerPrefs.SetInt(MyEnum.EmblumNo,EmblumCount);EmblumSelection();}
+				{EmblumCount =5;PlayAreaScript.EmblumCount =5; PlayerPrefs.SetInt(MyEnum.EmblumNo,EmblumCount);EmblumSelection();}
 			}
 		}
 	}

@@ -29,7 +29,7 @@ public class PlayAreaScript : MonoBehaviour
 	
 	public GUIText PlayerName;
 	public string PlayerNameText;
-	public static int EmublumCount;
+	public static int EmblumCount;
 	
 	public GameObject[] HelpHands;
 	
@@ -136,7 +136,7 @@ public class PlayAreaScript : MonoBehaviour
 	
 	void EmblumCheck ()
 	{
-		Emblem.guiTexture.texture = Emblems[EmublumCount];
+		Emblem.guiTexture.texture = Emblems[EmblumCount];
 	}
 	
 	void EmblumUnLockNum()
