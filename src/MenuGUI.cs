@@ -321,12 +321,12 @@ public class MenuGUI : MonoBehaviour {
 					if(hit.collider.gameObject.name == "Btn_Set" && Is_BtnSet)
 					{
 						Is_MenuPage = false;
-						// Settings become interactive 2 seconds after release. SettigsIn's tweens
+						// Settings become interactive 2 seconds after release. SettingsIn's tweens
 						// start after 0.5 seconds and run up to 1 second, so they finish by 1.5
 						// seconds.
 						Invoke("MakeTrueSet", 2);
 						MenuOut();
-						SettigsIn();
+						SettingsIn();
 						print(""+hit.collider.gameObject.name);
 					}
 					if(hit.collider.gameObject.name == "Btn_Store" && Is_BtnStore)
@@ -534,7 +534,7 @@ public class MenuGUI : MonoBehaviour {
 	
 	//Settings
 	
-	void SettigsIn()
+	void SettingsIn()
 	{
 		Btn_Sound.gameObject.GetComponent<SpriteRenderer>().color = BtnUpColor;
 		Btn_Mg_Set.gameObject.GetComponent<SpriteRenderer>().color = BtnUpColor;

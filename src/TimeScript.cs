@@ -50,7 +50,7 @@ public class TimeScript : MonoBehaviour
 			
 		if (!TunnelLoop.myScript.Is_LevelFail && Time.timeScale != 0)
 		{
-			Temp_Text = TimeForamatConverter();
+			Temp_Text = TimeFormatConverter();
 			
 			sec += Time.deltaTime;
         	
@@ -75,7 +75,7 @@ public class TimeScript : MonoBehaviour
 			TimeInMin = min;
 	}
 	   
-    string TimeForamatConverter () 
+    string TimeFormatConverter () 
     {
     	TimeString = string.Format ( "{0:00}:{1:00}",min, Mathf.Floor(sec));
     	
